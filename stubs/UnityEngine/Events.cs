@@ -1,0 +1,22 @@
+// Stand-in for Unity's UnityEngine.Events: UnityAction and UnityEvent, the listeners of a button.
+using System.Collections.Generic;
+
+namespace UnityEngine.Events
+{
+    public delegate void UnityAction();
+
+    public class UnityEvent
+    {
+        readonly List<UnityAction> listeners = new List<UnityAction>();
+
+        public void AddListener(UnityAction call)
+        {
+            listeners.Add(call);
+        }
+
+        public void Invoke()
+        {
+            foreach (UnityAction listener in listeners.ToArray()) listener();
+        }
+    }
+}
