@@ -159,6 +159,10 @@ public class build : MonoBehaviour
         btn_build5.onClick.AddListener(Build_5_levelup);
         Button btn_close_Build = GameObject.Find("Canvas_land1/build_1_ui/build_close_button").GetComponent<Button>();//關閉星球建造
         btn_close_Build.onClick.AddListener(CloseBuild);
+        Button btn_Build_1 = GameObject.Find("Canvas_land1/build/Hammer").GetComponent<Button>();//打開建造ＵＩ
+        btn_Build_1.onClick.AddListener(OpenBuild);
+        Button btn_CloseIsland = GameObject.Find("Canvas_land1/gotopinball/mode1_button").GetComponent<Button>();//關閉星球UI
+        btn_CloseIsland.onClick.AddListener(CloseIslandUI);
 
         //介面更換點
         UI_1_1_1 = GameObject.Find("Canvas_land1/build_1_ui/build_01/1_1");//找按鈕介面
@@ -314,10 +318,14 @@ public class build : MonoBehaviour
     }
 
     /// <summary>
-    /// Deletes only planet 5's saved level. The next Start reads that planet as 0.
+    /// Deletes the five planets' saved levels. The next Start reads them as 0.
     /// </summary>
     public void destroymemery()
     {
+        PlayerPrefs.DeleteKey("1_1");
+        PlayerPrefs.DeleteKey("1_2");
+        PlayerPrefs.DeleteKey("1_3");
+        PlayerPrefs.DeleteKey("1_4");
         PlayerPrefs.DeleteKey("1_5");
     }
 

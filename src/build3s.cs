@@ -139,7 +139,7 @@ public class build3s : MonoBehaviour
     public Text PriTxt_1_5_5;
 
     private int prize_1_5_1 = 1200;
-    private int prize_1_5_2 = 150;
+    private int prize_1_5_2 = 1500;
     private int prize_1_5_3 = 1900;
     private int prize_1_5_4 = 2400;
     private int prize_1_5_5 = 3600;
@@ -337,8 +337,8 @@ public class build3s : MonoBehaviour
         island1_exp.minValue = 0;
         island1_exp.value = build1_level + build2_level + build3_level + build4_level + build5_level;
         // On load, a fully built island shows the finish UI straight away, but only when
-        // GameManager's island level is 2.
-        if (island1_exp.value >= 25 && GameManager.Instance.m_Island_level == 2)
+        // GameManager's island level is 3.
+        if (island1_exp.value >= 25 && GameManager.Instance.m_Island_level == 3)
         {
             LevelUp();
         }
