@@ -35,7 +35,7 @@ namespace Tests
             boxlight.m_shine = 0;
             Advertisement.nextResult = ShowResult.Finished;
             Game game = new Game();
-            game.Load();
+            Assert.DoesNotContain("Exception", game.Load());
             return game;
         }
 
@@ -49,7 +49,7 @@ namespace Tests
         }
 
         /// <summary>
-        /// Runs commands as a player types them; none may be refused.
+        /// Runs commands as a player types them; none may be refused or end in a script's exception.
         /// </summary>
         public static string Do(this Game game, params string[] commands)
         {
@@ -57,7 +57,7 @@ namespace Tests
             foreach (string command in commands)
             {
                 string output = game.Run(command);
-                Assert.DoesNotMatch("(?m)^(no active|usage|unknown command)|is not interactable", output);
+                Assert.DoesNotMatch("(?m)^(no active|usage|unknown command)|is not interactable|Exception", output);
                 printed += output;
             }
             return printed;
