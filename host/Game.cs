@@ -104,10 +104,7 @@ namespace Host
                     break;
                 case "pause":
                 case "resume":
-                    foreach (GameObject root in new List<GameObject>(Engine.Roots))
-                    {
-                        foreach (GameObject active in Active(root)) active.SendMessage("OnApplicationPause", words[0] == "pause");
-                    }
+                    foreach (GameObject active in Engine.Active()) active.SendMessage("OnApplicationPause", words[0] == "pause");
                     break;
                 case "ad":
                     int outcome = Array.IndexOf(new[] { "failed", "skipped", "finished" }, words[1]);
@@ -126,20 +123,7 @@ namespace Host
                 return;
             }
             Console.WriteLine("scene " + SceneManager.GetActiveScene().name);
-            foreach (GameObject root in path == null ? new List<GameObject>(Engine.Roots) : new List<GameObject> { start })
-            {
-                foreach (GameObject active in Active(root)) Console.WriteLine(Describe(active));
-            }
-        }
-
-        static IEnumerable<GameObject> Active(GameObject gameObject)
-        {
-            if (!gameObject.activeSelf) yield break;
-            yield return gameObject;
-            foreach (Transform child in gameObject.transform)
-            {
-                foreach (GameObject active in Active(child.gameObject)) yield return active;
-            }
+            foreach (GameObject active in start == null ? Engine.Active() : Engine.Active(start)) Console.WriteLine(Describe(active));
         }
 
         static string Describe(GameObject gameObject)
