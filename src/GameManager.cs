@@ -26,6 +26,7 @@ public class GameManager : MonoBehaviour
     protected int CoolTime = 300;//5分鐘
     public int m_time_balladd;//暫退遊戲時間要增加
     public int m_time_cooladd;//暫退遊戲時間要增加
+    bool m_started;// set at the end of Start; the unpause that Unity sends at launch comes before it
     public static int build_effect_mode;//0:一般模式 1:自動打帳號building_effect結束即動畫結束
     public GameObject Warning_UI;//提示訊息UI，包括ads失敗
     public Text Warning_txt;
@@ -94,6 +95,7 @@ public class GameManager : MonoBehaviour
         StartCoroutine(Timer(CoolTime));
         Debug.Log("islandLevel:" + m_Island_level);
         Reward_level();
+        m_started = true;
     }
 
     // Update is called once per frame
@@ -109,7 +111,8 @@ public class GameManager : MonoBehaviour
     }
     /// <summary>
     /// On resume the offline refill is worked out again from the saved "timeover" and "cooltime",
-    /// the same way as at launch.
+    /// the same way as at launch. The unpause that Unity sends at launch, before Start, is left to
+    /// Start, so the time away is counted once.
     /// </summary>
     void OnApplicationPause(bool pause)//測試關閉app或café後再打開遊戲
     {
@@ -117,7 +120,7 @@ public class GameManager : MonoBehaviour
         {
             Debug.Log("pause");
         }
-        else//如果app取消暫停
+        else if (m_started)//如果app取消暫停
         {
             TimeLogin = Convert.ToInt32((DateTime.Now - TimeStart).TotalSeconds);//開啟遊戲的時間
             TimeOver = PlayerPrefs.GetInt("timeover");//關閉遊戲的時間
