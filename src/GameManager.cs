@@ -90,8 +90,8 @@ public class GameManager : MonoBehaviour
         TimeBall(m_time_balladd);
         CoolTime_txt.GetComponent<Text>().text = string.Format("{0:D2}:{1:d2}", CoolTime / 60, CoolTime % 60);
 
-        // The coroutine stops once balls are full or the countdown hits zero, so it runs once per
-        // Start only.
+        // The coroutine runs for the rest of the session and counts down only while balls are
+        // below the maximum.
         StartCoroutine(Timer(CoolTime));
         Debug.Log("islandLevel:" + m_Island_level);
         Reward_level();
@@ -180,15 +180,15 @@ public class GameManager : MonoBehaviour
         All_finish.SetActive(false);
     }
     /// <summary>
-    /// Counts down a second at a time, saving the countdown and the current time every tick so
-    /// refill time can be worked out after closing.
+    /// Counts down a second at a time while balls are below the maximum, saving the countdown and
+    /// the current time every tick so refill time can be worked out after closing.
     /// </summary>
     public IEnumerator Timer(float time1)
     {
-        while (m_BallAmount < m_BallAmount_Max && CoolTime > 0)//Ball未滿量
+        while (CoolTime > 0)
         {
             yield return new WaitForSeconds(1);
-            if (m_BallAmount < m_BallAmount_Max)
+            if (m_BallAmount < m_BallAmount_Max)//Ball未滿量
             {
                 CoolTime--;
                 PlayerPrefs.SetInt("cooltime", CoolTime);

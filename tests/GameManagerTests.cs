@@ -34,6 +34,17 @@ namespace Tests
         }
 
         [Fact]
+        public void TheCountdownGoesOnWhenABallIsSpentFromAFullStock()
+        {
+            Play.AtSecondStart();
+            var game = Play.Load(("ballnum", 49), ("cooltime", 2));
+            Assert.Equal("49 / 50", Play.Balls);
+
+            game.Do("wait 2");
+            Assert.Equal("50 / 50", Play.Balls);
+        }
+
+        [Fact]
         public void Job3_ABallComesIntoPlayAtTheLauncherFromStock()
         {
             Play.Load(("ballnum", 3));
